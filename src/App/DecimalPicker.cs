@@ -1,0 +1,100 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+using Jil;
+
+namespace App
+{
+    public sealed partial class DecimalPicker : UserControl, IJob
+    {
+        private IContainer components;
+        public Button NumericKeyButton01;
+        public Button NumericKeyButton02;
+        public Button NumericKeyButton03;
+        public Button NumericKeyButton04;
+        public Button NumericKeyButton05;
+        public Button NumericKeyButton06;
+        public Button NumericKeyButton07;
+        public Button NumericKeyButton08;
+        public Button NumericKeyButton09;
+        public Button NumericKeyButton10;
+        public Button IncrementButton;
+        public Button NumericKeyButton11;
+        public TextBox amountBox;
+        public Button NumericKeyButton12;
+        public Button NumericKeyButton13;
+        public Button NumericKeyButton14;
+        public Button NumericKeyButton15;
+        private Label lblMoney;
+        private Label lblCaption;
+
+        public DecimalPicker()
+        {
+            this.InitializeComponent();
+            
+            // Only direct children are wired; buttons inside nested containers get no ButtonClick
+            // handler.
+            foreach (object child in this.Controls)
+                if (child is Button)
+                {
+                    Button _bchild = (Button)child;
+                    _bchild.Click += new EventHandler(ButtonClick);
+                }
+        }
+
+        /// <summary>
+        /// Starts at zero; SetValue updates the string form rather than this field.
+        /// </summary>
+        private decimal _Value = 0;
+        private byte Decimal = 0;
+        public byte GetDecimalPlaces()
+        {
+            return this.Decimal;
+        }
+        public void SetDecimalPlaces(byte value)
+        {
+            this.Decimal = value;
+            // Incrementing makes sense only with a fractional part, so zero decimal places
+            // disables it.
+            IncrementButton.Enabled = value > 0;
+        }
+        public string GetDisplayText()
+        {
+            return lblMoney.Text;
+        }
+        public void SetDisplayText(string value)
+        {
+            lblMoney.Text = value;
+        }
+
+        /// <summary>
+        /// Limits are plain properties and both default to zero until set.
+        /// </summary>
+        public decimal MinValue { get; set; }
+        public decimal MaxValue { get; set; }
+
+        private string _ValueString = String.Empty;
+        public void SetValue(decimal value)
+        {
+            // The stored value is the formatted string at the current decimal places, so call
+            // SetDecimalPlaces before SetValue; changing places afterwards does not reformat it.
+            _ValueString = NumberFormatter.Decimal(value, this.Decimal, false, false);
+            this.OnValueStringUpdate();
+        }
+
+        public Action<decimal> Ok { get; set; }
+        public Action<decimal> Cancel { get; set; }
+        public Form Popup { get; set; }
+        public bool ClearFirst { get; set; }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

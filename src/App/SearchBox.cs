@@ -1,0 +1,117 @@
+using System;
+using System.Windows.Forms;
+using System.Threading;
+
+using Jil;
+using System.ComponentModel;
+using System.Windows.Forms.Design;
+
+namespace App
+{
+    public sealed partial class SearchBox : UserControl, IJob
+    {
+        private string initTable;
+        private int widthPt;
+        private IContainer components;
+        public Button SearchButton;
+        public Button ClearButton;
+        private FlowLayoutPanel flowPanel;
+        private TextBox txt;
+        public Button SubmitButton;
+        public Button ExpandButton;
+        public Button RefreshButton;
+        public Button HelpButton;
+        public Button CloseButton;
+        private FlowLayoutPanel panel;
+        private DialogForm alphaNumeric;
+        private HubController hub;
+
+        public SearchBox()
+        {
+            // Starts empty rather than null.
+            initTable = "";
+            InitializeComponent();
+
+            this.DoubleBuffered = true;
+
+            // Captured once after InitializeComponent, so it holds the designer width of
+            // flowPanel, not any later resized width.
+            widthPt = flowPanel.Width;
+            // Only direct children are scanned; buttons nested inside flowPanel or panel get no
+            // ButtonClick handler from this loop.
+            foreach (object child in this.Controls)
+                if (child is Button)
+                {
+                    Button _bchild = (Button)child;
+                    _bchild.Click += new EventHandler(ButtonClick);
+                }
+        }
+        public SynchronizationContext Context { get; set; }
+
+        private string initVal;
+        public string GetSearchText()
+        {
+            return initVal;
+        }
+        public void SetSearchText(string value)
+        {
+            string old = initVal;
+            initVal = TextNormalizer.Numeric(value);
+            // Compared after normalizing, so input that normalizes to the same code leaves the
+            // typed text and results as they are.
+            if (initVal != old) {
+                // Clear Input
+                txt.Text = string.Empty;
+                // Runs only when the normalized code changed; setting the same code again never
+                // triggers a search.
+                __AutoSearch();
+            }
+        }
+
+        public Action<StatusPanel> OkAction { get; set; }
+        public Action<StatusPanel> Cancel { get; set; }
+        public Form Popup { get; set; }
+        public bool ClearFirst { get; set; }
+        public bool AutoSearch {get;set;}
+
+        public string GetBoxText()
+        {
+            return txt.Text;
+        }
+        public void SetBoxText(string value)
+        {
+            txt.Text = value;
+        }
+        public HubController Hub
+        {
+            get { return hub; }
+            set { hub = value; }
+        }
+        public FlowLayoutPanel Panel
+        {
+            get { return panel; }
+            set { panel = value; }
+        }
+        public DialogForm PopupAlphaNumeric
+        {
+            get { return alphaNumeric; }
+            set { alphaNumeric = value; }
+        }
+
+        protected override bool ProcessKeyPreview(ref Message m)
+        {
+            // The preview hook runs first, and a true result stops base key preview for that
+            // message.
+            return this.__PreviewKeyDown(ref m) || base.ProcessKeyPreview(ref m);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}
