@@ -3,7 +3,10 @@ namespace App
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
+    using System.Drawing;
+    using System.IO;
     using System.Threading;
+    using System.Threading.Tasks;
     using System.Windows.Forms;
     using AxGrFingerXLib;
 
@@ -44,6 +47,9 @@ namespace App
         DialogForm thirdDialog;
         DialogForm fourthDialog;
         string deviceId;
+        HubController hub = new HubController(DateFormatter2.bcq().URL);
+        ReaderHost yh;
+        ReaderWrapper yi;
         ItemListPanel itemList;
         IContainer components;
         Panel topPanel;
@@ -121,8 +127,276 @@ namespace App
             if (disposing && components != null)
             {
                 ControlDisposer.bik(components);
+                clockTimer?.Dispose();
             }
-            jp.bpg(this, disposing);
+            base.Dispose(disposing);
+        }
+
+        /// <summary>
+        /// Applies the settings to the window, and hands the UI context to the card-type list
+        /// before anything fills it.
+        /// </summary>
+        Task cnd()
+        {
+            var settings = DateFormatter2.bcq();
+            itemList.SetContext(syncContext);
+            titleLabel.Text = settings.CompanyName;
+            label1.Text = settings.CompanyAddress;
+            logoPictureBox.ImageLocation = Path.Combine(settings.AppDir, settings.LogoFile);
+            if (settings.Maximize)
+                WindowState = FormWindowState.Maximized;
+            else
+            {
+                StartPosition = FormStartPosition.Manual;
+                Bounds = new Rectangle(settings.Left, settings.Top, settings.Width, settings.Height);
+            }
+            if (!settings.DisplayBorder)
+                FormBorderStyle = FormBorderStyle.None;
+            return Task.CompletedTask;
+        }
+
+        /// <summary>
+        /// Runs on the thread pool: asks the server for the card types and fills the list.
+        /// </summary>
+        void abi()
+        {
+            try
+            {
+                itemList.RefreshItems(hub.Items(), Color.DarkBlue);
+            }
+            catch (Exception e)
+            {
+                Say("Server can't be reached: " + e.Message);
+            }
+        }
+
+        void aax()
+        {
+            fingerprintControl = ((ReaderAdapter)yh).__n68aa2e2ee5dff96e3355e6c7;
+            scanButton.Enabled = startupCheck;
+        }
+
+        void aaw()
+        {
+            var keyboard = new VirtualKeyboard { AutoClose = true, ClearFirst = true };
+            keyboard.Popup = keyboardDialog = Host(keyboard, keyboard.PrimaryButton, keyboard.SecondaryButton);
+            var keypad = new DecimalPicker { ClearFirst = true, Ok = AskConfirm };
+            keypad.SetDecimalPlaces(2);
+            keypad.Popup = secondDialog = Host(keypad, keypad.NumericKeyButton14, keypad.NumericKeyButton15);
+            var confirm = new ConfirmDialog { Yes = SendEnroll, No = () => Say("Nothing was sent") };
+            confirm.Popup = thirdDialog = Host(confirm, confirm.YesButton, confirm.NoButton);
+            var search = new SearchBox { Hub = hub, Context = syncContext, AutoSearch = true, ClearFirst = true, PopupAlphaNumeric = keyboardDialog, OkAction = LoadMember };
+            // Enter stays with the search box, which searches on it, so the host gets no accept button.
+            search.Popup = fourthDialog = Host(search, null, search.CloseButton);
+        }
+
+        static DialogForm Host(Control control, Button ok, Button cancel)
+        {
+            var dialog = new DialogForm { AcceptBtn = ok, CancelBtn = cancel, ClientSize = control.Size };
+            dialog.Controls.Add(control);
+            return dialog;
+        }
+
+        /// <summary>
+        /// Clears the member display.
+        /// </summary>
+        void aav()
+        {
+            selectedRecord = null;
+            ShowMember(null);
+        }
+
+        /// <summary>
+        /// The clock: on the UI context, writes the boxes whose day, minute or second changed.
+        /// </summary>
+        void aav(object state)
+        {
+            syncContext.Post(_ =>
+            {
+                now = ir.bnq();
+                if (now.Day != lastDay)
+                {
+                    lastDay = now.Day;
+                    dateTextBox.Text = now.ToString("yyyy-MM-dd");
+                    dayTextBox.Text = now.ToString("dddd");
+                }
+                if (now.Minute != lastMinute || now.Second != lastSecond)
+                {
+                    lastMinute = now.Minute;
+                    lastSecond = now.Second;
+                    timeTextBox.Text = now.ToString("HH:mm:ss");
+                }
+            }, null);
+        }
+
+        /// <summary>
+        /// Shows a message, and clears it after duration ms unless another has replaced it.
+        /// </summary>
+        void aav(string text, int duration)
+        {
+            messageTimer?.Dispose();
+            messagePending = true;
+            syncContext.Post(_ => messageLabel.Text = text, null);
+            messageTimer = new System.Threading.Timer(_ => syncContext.Post(__ =>
+            {
+                if (messageLabel.Text == text)
+                {
+                    messageLabel.Text = string.Empty;
+                    messagePending = false;
+                }
+            }, null), null, duration, Timeout.Infinite);
+        }
+
+        void Say(string text)
+        {
+            aav(text, EmbeddedBlob.ajr(4176));
+        }
+
+        /// <summary>
+        /// Waits for the window to be shown, then puts the focus where the card reader types.
+        /// </summary>
+        async Task cnc()
+        {
+            var shown = new TaskCompletionSource<bool>();
+            Shown += (sender, e) => shown.TrySetResult(true);
+            await shown.Task;
+            cardNumberTextBox.Focus();
+        }
+
+        void abb()
+        {
+            firstModeButton.Click += (sender, e) => ((IJob)fourthDialog.FindNamedControl()).Run();
+            photoButton.Click += (sender, e) => AskPhoto();
+            photoBox.ClickPicture = AskPhoto;
+            // A card reader types like a keyboard and ends with Enter.
+            cardNumberTextBox.TextChanged += (sender, e) => uint.TryParse(TextNormalizer.Numeric(cardNumberTextBox.Text), out cardNumber);
+            cardNumberTextBox.KeyDown += (sender, e) =>
+            {
+                if (e.KeyCode == Keys.Enter)
+                {
+                    e.SuppressKeyPress = true;
+                    cardNumberTextBox.SelectAll();
+                }
+            };
+            cardNumberTextBox.Click += (sender, e) => AskKeyboard("Card number", value => cardNumberTextBox.Text = value);
+            itemList.OnClickItem = ChooseItem;
+            secondModeButton.Click += (sender, e) => Enroll();
+            scanButton.Click += (sender, e) => Scan();
+        }
+
+        void AskKeyboard(string prompt, Action<string> ok)
+        {
+            var keyboard = (VirtualKeyboard)keyboardDialog.FindNamedControl();
+            keyboard.SetDisplay(prompt);
+            keyboard.Ok = ok;
+            keyboard.Run();
+        }
+
+        void AskPhoto()
+        {
+            if (selectedRecord == null)
+            {
+                Say("Missing: member");
+                return;
+            }
+            AskKeyboard("Photo file", value =>
+            {
+                selectedRecord.Filename = value;
+                ShowMember(selectedRecord);
+            });
+        }
+
+        void LoadMember(StatusPanel chosen)
+        {
+            if (chosen == null)
+                return;
+            try
+            {
+                selectedRecord = hub.Member(chosen.GetMeasureId());
+                templates.Clear();
+                ShowMember(selectedRecord);
+            }
+            catch (Exception e)
+            {
+                Say(e.Message);
+            }
+        }
+
+        void ShowMember(WebLis.SubRec rec)
+        {
+            photoBox.SetValue(rec?.Name);
+            photoBox.SetCaption(string.IsNullOrEmpty(rec?.Filename) ? null : Path.Combine(DateFormatter2.bcq().AppDir, rec.Filename));
+            detailLabel1.Text = rec?.Code;
+            detailLabel2.Text = rec?.Name;
+            detailLabel3.Text = rec?.SerialNo.ToString();
+            detailLabel4.Text = rec?.CardType.ToString();
+            detailLabel5.Text = rec?.Filename;
+        }
+
+        void ChooseItem(ItemLabelPanel tile)
+        {
+            selectedItemId = tile.Id;
+            selectedItem = (byte)tile.Id;
+            itemChosen = true;
+            itemList.SetFilter(tile.GetSubtitle());
+        }
+
+        void Enroll()
+        {
+            string missing = selectedRecord == null ? "member" : cardNumber == 0 ? "card number" : !itemChosen ? "card type" : null;
+            if (missing != null)
+                Say("Missing: " + missing);
+            else
+                ((IJob)secondDialog.FindNamedControl()).Run();
+        }
+
+        void AskConfirm(decimal fee)
+        {
+            amount = fee;
+            var confirm = (ConfirmDialog)thirdDialog.FindNamedControl();
+            confirm.SetMessage("Enroll this card?");
+            confirm.SetDetail($"{selectedRecord.Name}: card {cardNumber}, type {selectedItem}, fee {amount:0.00}");
+            confirm.Run();
+        }
+
+        void SendEnroll()
+        {
+            cardData = new byte[8];
+            new Random().NextBytes(cardData);
+            var rec = new WebLis.SubRec { Id = selectedRecord.Id, Filename = selectedRecord.Filename, SerialNo = cardNumber, CardType = selectedItem, RandNo = BitConverter.ToUInt64(cardData, 0) };
+            try
+            {
+                selectedRecord = hub.Enroll(rec, amount);
+                ShowMember(selectedRecord);
+                Say("Card enrolled");
+            }
+            catch (Exception e)
+            {
+                Say(e.Message);
+            }
+        }
+
+        async void Scan()
+        {
+            if (captureActive || selectedRecord == null)
+                return;
+            captureActive = true;
+            templates.Add(await Task.Run(() => yi.Capture()));
+            counterTextBox.Text = templates.Count.ToString();
+            progressLabel.Text = templates.Count + " / 3";
+            if (templates.Count == 3)
+            {
+                try
+                {
+                    Say(hub.SaveTemplates(selectedRecord.Id, templates) + " templates saved");
+                }
+                catch (Exception e)
+                {
+                    Say(e.Message);
+                }
+                templates.Clear();
+            }
+            captureActive = false;
         }
 
         /// <summary>

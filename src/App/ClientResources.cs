@@ -13,7 +13,7 @@ using System.Windows.Forms;
 
 namespace App
 {
-    internal static class LocalizedText
+    internal static partial class LocalizedText
     {
         public static string CurrentLabel;
 
@@ -196,6 +196,11 @@ namespace App
                 }
             }
             base.Dispose(disposing);
+        }
+
+        private void PictureClick(object sender, EventArgs e)
+        {
+            this.clickPicture?.Invoke();
         }
 
         private string valueText = string.Empty;
@@ -415,6 +420,11 @@ namespace App
                 }
             }
             base.Dispose(disposing);
+        }
+
+        private void ItemClick(object sender, EventArgs e)
+        {
+            this.onClickItem?.Invoke(this);
         }
 
         private async void SetLabelText(Label target, string text)

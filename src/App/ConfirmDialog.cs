@@ -46,6 +46,17 @@ namespace App
             detailTextBox.Text = value;
         }
 
+        public void Run()
+        {
+            popup.ShowDialog();
+        }
+
+        private void btnYesNo(object sender, EventArgs e)
+        {
+            popup?.Close();
+            (sender == YesButton ? yesAction : noAction)?.Invoke();
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing)

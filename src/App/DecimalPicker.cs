@@ -88,6 +88,74 @@ namespace App
         public Form Popup { get; set; }
         public bool ClearFirst { get; set; }
 
+        public void Run()
+        {
+            if (ClearFirst)
+            {
+                _ValueString = String.Empty;
+                this.OnValueStringUpdate();
+            }
+            Popup.ShowDialog();
+        }
+
+        private decimal ParseValueString()
+        {
+            decimal.TryParse(_ValueString, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out decimal value);
+            return value;
+        }
+
+        private void OnValueStringUpdate()
+        {
+            amountBox.Text = _ValueString;
+        }
+
+        private void ButtonClick(object sender, EventArgs e)
+        {
+            Button button = (Button)sender;
+            int dot = _ValueString.IndexOf('.');
+            if (button == NumericKeyButton14)
+            {
+                decimal value = ParseValueString();
+                // Limits apply only once MaxValue is above MinValue; a value outside them is not
+                // handed on, and the keypad shows the nearest limit instead.
+                if (MaxValue > MinValue && (value < MinValue || value > MaxValue))
+                {
+                    SetValue(value < MinValue ? MinValue : MaxValue);
+                    return;
+                }
+                _Value = value;
+                Ok?.Invoke(value);
+                Popup?.Close();
+                return;
+            }
+            if (button == NumericKeyButton15)
+            {
+                Cancel?.Invoke(_Value);
+                Popup?.Close();
+                return;
+            }
+            if (button == IncrementButton)
+            {
+                SetValue(ParseValueString() + 1m / (decimal)Math.Pow(10, this.Decimal));
+                return;
+            }
+            if (button == NumericKeyButton12)
+            {
+                if (_ValueString.Length > 0)
+                    _ValueString = _ValueString.Substring(0, _ValueString.Length - 1);
+            }
+            else if (button == NumericKeyButton13)
+                _ValueString = String.Empty;
+            else if (button == NumericKeyButton11)
+            {
+                if (this.Decimal > 0 && dot < 0)
+                    _ValueString += ".";
+            }
+            else if (dot < 0 || _ValueString.Length - dot - 1 < this.Decimal)
+                _ValueString += button.Text;
+            this.OnValueStringUpdate();
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))

@@ -36,6 +36,12 @@ namespace App
             return this.Controls[0];
         }
 
+        private void DialogForm_Load(object sender, System.EventArgs e)
+        {
+            this.AcceptButton = this.ok;
+            this.CancelButton = this.cancel;
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))

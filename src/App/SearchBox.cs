@@ -98,6 +98,116 @@ namespace App
             set { alphaNumeric = value; }
         }
 
+        public void Run()
+        {
+            if (ClearFirst)
+            {
+                txt.Text = string.Empty;
+                initVal = null;
+                ClearResults();
+            }
+            Popup.ShowDialog();
+        }
+
+        private void ButtonClick(object sender, EventArgs e)
+        {
+            if (sender == SearchButton)
+                SetSearchText(txt.Text);
+            else if (sender == RefreshButton)
+                RefreshResults();
+            else if (sender == SubmitButton)
+            {
+                StatusPanel chosen = StatusState.Panel ?? (panel.Controls.Count == 1 ? panel.Controls[0] as StatusPanel : null);
+                OkAction?.Invoke(chosen);
+                Popup?.Close();
+            }
+            else if (sender == CloseButton)
+                CancelSearch();
+            else if (sender == ClearButton)
+                txt.Text = string.Empty;
+            else if (sender == ExpandButton)
+            {
+                VirtualKeyboard keyboard = (VirtualKeyboard)alphaNumeric.FindNamedControl();
+                keyboard.Ok = value => txt.Text = value;
+                keyboard.Run();
+            }
+            else if (sender == HelpButton)
+                MessageBox.Show("Type or scan a member code, then press Search or Enter.");
+        }
+
+        private void CancelSearch()
+        {
+            Cancel?.Invoke(null);
+            Popup?.Close();
+        }
+
+        private bool __PreviewKeyDown(ref Message m)
+        {
+            const int WM_KEYDOWN = 0x100;
+            if (m.Msg != WM_KEYDOWN)
+                return false;
+            Keys key = (Keys)(int)m.WParam & Keys.KeyCode;
+            if (key == Keys.Enter)
+                SetSearchText(txt.Text);
+            else if (key == Keys.Escape)
+                CancelSearch();
+            else
+                return false;
+            return true;
+        }
+
+        private void __AutoSearch()
+        {
+            if (AutoSearch)
+                RefreshResults();
+        }
+
+        private void ClearResults()
+        {
+            StatusState.Panel = null;
+            while (panel.Controls.Count > 0)
+                panel.Controls[0].Dispose();
+        }
+
+        private StatusPanel AddResult()
+        {
+            StatusPanel result = new StatusPanel(Context) { Context = Context, Width = widthPt };
+            result.Click += (sender, e) => StatusState.Panel = result;
+            panel.Controls.Add(result);
+            return result;
+        }
+
+        /// <summary>
+        /// Searches the current code off the UI thread, then lists one panel per member found on
+        /// Context; when the server can't be reached, one panel shows the down state.
+        /// </summary>
+        private async void RefreshResults()
+        {
+            string code = initVal;
+            System.Collections.Generic.List<WebLis.SearchRec> found = null;
+            try
+            {
+                found = await System.Threading.Tasks.Task.Run(() => hub.Search(code));
+            }
+            catch (System.Net.WebException)
+            {
+            }
+            await Context;
+            ClearResults();
+            if (found == null)
+            {
+                AddResult().Reset(true);
+                return;
+            }
+            foreach (WebLis.SearchRec rec in found)
+            {
+                StatusPanel result = AddResult();
+                result.SetMeasureId(rec.Id);
+                result.SetName(rec.Name);
+                result.SetNote(rec.Code);
+            }
+        }
+
         protected override bool ProcessKeyPreview(ref Message m)
         {
             // The preview hook runs first, and a true result stops base key preview for that

@@ -176,6 +176,44 @@ namespace App
                 }
         }
 
+        public void Run()
+        {
+            if (_CFirst)
+                txt.Text = string.Empty;
+            txt.SelectionStart = txt.TextLength;
+            _Popup.ShowDialog();
+        }
+
+        private void Yn_Click(object sender, EventArgs e)
+        {
+            var b = (Button)sender;
+            if (b == PrimaryButton)
+            {
+                _Ok?.Invoke(GetInput());
+                if (_Close)
+                    _Popup?.Close();
+            }
+            else if (b == SecondaryButton)
+            {
+                _Cancel?.Invoke(GetInput());
+                _Popup?.Close();
+            }
+            else if (b == bt42)
+                AppendInput(' ');
+            else if (b == bt43)
+                SetShiftState(bt11.Text == bt11.Text.ToLower());
+            else if (b == bt44)
+            {
+                if (txt.TextLength > 0)
+                    txt.Text = txt.Text.Substring(0, txt.TextLength - 1);
+                txt.SelectionStart = txt.TextLength;
+            }
+            else if (b == bt45)
+                txt.Text = string.Empty;
+            else if (b.Text.Length == 1)
+                AppendInput(b.Text[0]);
+        }
+
         protected override void Dispose(bool disposing)
         {
             // The designer container is null when no component needed one, hence the null check

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace App
 {
-    public sealed partial class MeasurementPanel : UserControl
+    public sealed partial class StatusPanel : UserControl
     {
         uint idProcess = 0;
         int born = 0;
@@ -24,7 +24,7 @@ namespace App
         private uint detId;
         private System.Threading.SynchronizationContext context;
 
-        public MeasurementPanel(System.Threading.SynchronizationContext _ctx)
+        public StatusPanel(System.Threading.SynchronizationContext _ctx)
         {
             InitializeComponent();
             // The context passed here is handed only to this call; the Context property stays null
@@ -134,7 +134,7 @@ namespace App
         /// down message stamped with the local time now. With false only those three boxes go back
         /// to white and the texts stay.
         /// </summary>
-        async void Reset(bool clearAll)
+        internal async void Reset(bool clearAll)
         {
             await Context;
             var errorColor = clearAll ? Color.Red : Color.White;

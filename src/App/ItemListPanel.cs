@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 namespace App
 {
-    public sealed partial class ItemListPanel2 : UserControl
+    public sealed partial class ItemListPanel : UserControl
     {
         private System.Threading.SynchronizationContext context;
 
@@ -13,7 +13,7 @@ namespace App
 
         private System.Action<ItemLabelPanel> onClickItem;
 
-        public ItemListPanel2()
+        public ItemListPanel()
         {
             InitializeComponent();
 
@@ -50,11 +50,17 @@ namespace App
             base.Dispose(disposing);
         }
 
+        public void ClearItem()
+        {
+            while (flAllItem.Controls.Count > 0)
+                flAllItem.Controls[0].Dispose();
+        }
+
         /// <summary>
         /// Runs on the stored context, so SetContext must come first. Items whose Id already has a
         /// tile are skipped, so duplicate Ids in the list give one tile, and the first one wins.
         /// </summary>
-        async void RefreshItems(System.Collections.Generic.List<CardEnrollmentForm.ItemRec> _new, System.Drawing.Color highlightColor)
+        public async void RefreshItems(System.Collections.Generic.List<CardEnrollmentForm.ItemRec> _new, System.Drawing.Color highlightColor)
         {
             await context;
 
@@ -85,7 +91,7 @@ namespace App
                     ele.SetSubtitle(highlightColor);
                     // The handler is copied when the tile is made, so a later change to
                     // OnClickItem does not reach existing tiles.
-                    ele.OnClick = OnClickItem;
+                    ele.OnClickItem = OnClickItem;
                     flAllItem.Controls.Add(ele);
                 }
             }
