@@ -15,8 +15,8 @@ namespace App
             this.panel1.SuspendLayout();
             this.SuspendLayout();
             this.panel1.Controls.Add(this.lbTitle);
-            this.Controls.Add(this.NoButton);
             this.Controls.Add(this.YesButton);
+            this.Controls.Add(this.NoButton);
             this.Controls.Add(this.detailTextBox);
             this.Controls.Add(this.panel1);
             this.Name = "ConfirmDialog";
