@@ -128,6 +128,7 @@ namespace App
             {
                 ControlDisposer.bik(components);
                 clockTimer?.Dispose();
+                messageTimer?.Dispose();
             }
             base.Dispose(disposing);
         }

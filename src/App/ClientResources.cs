@@ -372,7 +372,7 @@ namespace App
 
         public void SetSubtitle(Color value)
         {
-            mw.bvr(this.titleLabel, value);
+            mw.bvr(this.subtitleLabel, value);
         }
 
         public Action<ItemLabelPanel> OnClickItem
