@@ -9,6 +9,7 @@ namespace App
     using System.Threading.Tasks;
     using System.Windows.Forms;
     using AxGrFingerXLib;
+    using WebLis.Properties;
 
     public sealed partial class CardEnrollmentForm : Form
     {
@@ -47,7 +48,7 @@ namespace App
         DialogForm thirdDialog;
         DialogForm fourthDialog;
         string deviceId;
-        HubController hub = new HubController(DateFormatter2.bcq().URL);
+        HubController hub = new HubController(Settings.Default.URL);
         ReaderHost yh;
         ReaderWrapper yi;
         ItemListPanel itemList;
@@ -87,17 +88,17 @@ namespace App
         public CardEnrollmentForm()
         {
             abh();
-            syncContext = GridSorter.biy();
-            startupCheck = rz.cfx(DateFormatter2.bcq());
-            os.bzc(this, vc.cma(EmbeddedBlobAlt.ala(2691), AppConfig.__n9652595f37edd08c51dfa265));
-            now = ir.bnq();
-            oj.byq(cnd(), EmbeddedBlob.ajr(4172) != 0);
-            CertificateStore.bhy(ol.byt ?? new Action(abi));
-            deviceId = so.chb(DateFormatter2.bcq());
+            syncContext = SynchronizationContext.Current;
+            startupCheck = Settings.Default.Fingerprint;
+            Text = EmbeddedBlobAlt.ala(2691) + Application.ProductVersion;
+            now = DateTime.Now;
+            cnd().ConfigureAwait(EmbeddedBlob.ajr(4172) != 0);
+            Task.Run(abi);
+            deviceId = Settings.Default.StationCode;
             // When this check yields zero, the constructor stops after the message call, so the
             // reader objects, the remaining setup calls and the clock timer are never created.
             // Code that later uses those members must allow for them being null.
-            if (mh.buo(deviceId) == 0)
+            if (deviceId.Length == 0)
             {
                 aav(EmbeddedBlobAlt.ala(2708), EmbeddedBlob.ajr(4176));
                 return;
@@ -109,13 +110,13 @@ namespace App
             aax();
             aaw();
             aav();
-            oj.byq(cnc(), EmbeddedBlob.ajr(4180) != 0);
+            cnc().ConfigureAwait(EmbeddedBlob.ajr(4180) != 0);
             abb();
             // The timer is built without a schedule and only starts once the following call sets
             // its due time and period. Its callback runs on a thread-pool thread, not the UI
             // thread.
-            clockTimer = new System.Threading.Timer(TimerCallbackHolder.TimerCallbackSlot ?? new TimerCallback(aav));
-            td.cid(clockTimer, EmbeddedBlob.ajr(4184), EmbeddedBlob.ajr(4188));
+            clockTimer = new System.Threading.Timer(aav);
+            clockTimer.Change(EmbeddedBlob.ajr(4184), EmbeddedBlob.ajr(4188));
         }
 
         /// <summary>
@@ -126,7 +127,7 @@ namespace App
         {
             if (disposing && components != null)
             {
-                ControlDisposer.bik(components);
+                components.Dispose();
                 clockTimer?.Dispose();
                 messageTimer?.Dispose();
             }
@@ -139,7 +140,7 @@ namespace App
         /// </summary>
         Task cnd()
         {
-            var settings = DateFormatter2.bcq();
+            var settings = Settings.Default;
             itemList.SetContext(syncContext);
             titleLabel.Text = settings.CompanyName;
             label1.Text = settings.CompanyAddress;
@@ -214,7 +215,7 @@ namespace App
         {
             syncContext.Post(_ =>
             {
-                now = ir.bnq();
+                now = DateTime.Now;
                 if (now.Day != lastDay)
                 {
                     lastDay = now.Day;
@@ -326,7 +327,7 @@ namespace App
         void ShowMember(WebLis.SubRec rec)
         {
             photoBox.SetValue(rec?.Name);
-            photoBox.SetCaption(string.IsNullOrEmpty(rec?.Filename) ? null : Path.Combine(DateFormatter2.bcq().AppDir, rec.Filename));
+            photoBox.SetCaption(string.IsNullOrEmpty(rec?.Filename) ? null : Path.Combine(Settings.Default.AppDir, rec.Filename));
             detailLabel1.Text = rec?.Code;
             detailLabel2.Text = rec?.Name;
             detailLabel3.Text = rec?.SerialNo.ToString();

@@ -147,20 +147,17 @@ namespace App
         public void SetValue(string value)
         {
             this.valueText = value;
-            TextBox box = this.textBox;
-            LabelledImageBox owner = this;
             string text;
-            if (!ie.bmt(value))
+            if (!string.IsNullOrEmpty(value))
             {
-                text = vl.cmr(value, sb.cga(EmbeddedBlob.ajr(8064)));
+                text = value.Trim((char)EmbeddedBlob.ajr(8064));
             }
             else
             {
                 text = "";
             }
-            string shown = text;
-            owner.valueText = text;
-            box.Text = shown;
+            this.valueText = text;
+            this.textBox.Text = text;
         }
 
         public string GetCaption()
@@ -170,20 +167,17 @@ namespace App
 
         public void SetCaption(string value)
         {
-            PictureBox box = this.pictureBox;
-            LabelledImageBox owner = this;
             string text;
-            if (!ie.bmt(value))
+            if (!string.IsNullOrEmpty(value))
             {
-                text = vl.cmr(value, sb.cga(EmbeddedBlob.ajr(8068)));
+                text = value.Trim((char)EmbeddedBlob.ajr(8068));
             }
             else
             {
                 text = "";
             }
-            string shown = text;
-            owner.captionPath = text;
-            qw.cdn(box, shown);
+            this.captionPath = text;
+            this.pictureBox.ImageLocation = text;
         }
 
         protected override void Dispose(bool disposing)
@@ -234,8 +228,8 @@ namespace App
             {
                 DataGridViewCellStyle style = new GridStyles.LeftCellStyle(width, alignment);
                 this.DefaultCellStyle = style;
-                th.cik(this, header);
-                kh.bqo(this, width);
+                this.HeaderText = header;
+                this.Width = width;
             }
         }
 
@@ -249,8 +243,8 @@ namespace App
             {
                 DataGridViewCellStyle style = new GridStyles.RightCellStyle(width, alignment);
                 this.DefaultCellStyle = style;
-                th.cik(this, header);
-                kh.bqo(this, width);
+                this.HeaderText = header;
+                this.Width = width;
             }
         }
 
@@ -264,8 +258,8 @@ namespace App
             {
                 DataGridViewCellStyle style = new GridStyles.FormattedCellStyle(width, alignment);
                 this.DefaultCellStyle = style;
-                th.cik(this, header);
-                kh.bqo(this, width);
+                this.HeaderText = header;
+                this.Width = width;
             }
         }
 
@@ -274,7 +268,7 @@ namespace App
             public LeftCellStyle(int width, DataGridViewContentAlignment alignment = DataGridViewContentAlignment.MiddleLeft)
             {
                 this.Alignment = alignment;
-                ColorApplier.bif(this, GridStyles.DefaultForeColor);
+                this.ForeColor = GridStyles.DefaultForeColor;
                 this.Font = GridStyles.DefaultFont;
                 this.Padding = GridStyles.DefaultPadding;
             }
@@ -285,7 +279,7 @@ namespace App
             public RightCellStyle(int width, DataGridViewContentAlignment alignment = DataGridViewContentAlignment.MiddleLeft)
             {
                 this.Alignment = alignment;
-                ColorApplier.bif(this, GridStyles.DefaultForeColor);
+                this.ForeColor = GridStyles.DefaultForeColor;
                 this.Font = GridStyles.DefaultFont;
                 this.Padding = GridStyles.DefaultPadding;
                 this.Format = EmbeddedBlobAlt.ala(5030);
@@ -297,7 +291,7 @@ namespace App
             public FormattedCellStyle(int width, DataGridViewContentAlignment alignment = DataGridViewContentAlignment.MiddleLeft)
             {
                 this.Alignment = alignment;
-                ColorApplier.bif(this, GridStyles.DefaultForeColor);
+                this.ForeColor = GridStyles.DefaultForeColor;
                 this.Font = GridStyles.DefaultFont;
                 this.Padding = GridStyles.DefaultPadding;
                 this.Format = EmbeddedBlobAlt.ala(5067);
@@ -311,7 +305,7 @@ namespace App
         {
             this.InitializeComponent();
             this.Context = context;
-            FocusManager.bjf(this.subtitleLabel);
+            this.subtitleLabel.BringToFront();
         }
 
         public SynchronizationContext Context
@@ -372,7 +366,7 @@ namespace App
 
         public void SetSubtitle(Color value)
         {
-            mw.bvr(this.subtitleLabel, value);
+            this.subtitleLabel.ForeColor = value;
         }
 
         public Action<ItemLabelPanel> OnClickItem
@@ -394,20 +388,17 @@ namespace App
 
         public void SetCaption(string value)
         {
-            PictureBox box = this.pictureBox;
-            ItemLabelPanel owner = this;
             string text;
-            if (!ie.bmt(value))
+            if (!string.IsNullOrEmpty(value))
             {
-                text = vl.cmr(value, sb.cga(EmbeddedBlob.ajr(8264)));
+                text = value.Trim((char)EmbeddedBlob.ajr(8264));
             }
             else
             {
                 text = string.Empty;
             }
-            string shown = text;
-            owner.captionPath = text;
-            qw.cdn(box, shown);
+            this.captionPath = text;
+            this.pictureBox.ImageLocation = text;
         }
 
         protected override void Dispose(bool disposing)
