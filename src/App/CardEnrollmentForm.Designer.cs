@@ -6,7 +6,7 @@ namespace App
 {
     partial class CardEnrollmentForm
     {
-        private void abh()
+        private void InitializeComponent()
         {
             this.components = new Container();
             this.topPanel = new Panel { Name = "topPanel", Dock = DockStyle.Top, Height = 90 };

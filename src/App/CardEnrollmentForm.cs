@@ -14,7 +14,7 @@ namespace App
     public sealed partial class CardEnrollmentForm : Form
     {
         SynchronizationContext syncContext;
-        bool startupCheck;
+        bool fingerprintEnabled;
         AxGrFingerXCtrl fingerprintControl;
         List<byte[]> templates = new List<byte[]>();
         bool captureActive;
@@ -47,10 +47,10 @@ namespace App
         DialogForm secondDialog;
         DialogForm thirdDialog;
         DialogForm fourthDialog;
-        string deviceId;
+        string stationCode;
         HubController hub = new HubController(Settings.Default.URL);
-        ReaderHost yh;
-        ReaderWrapper yi;
+        ReaderHost readerHost;
+        ReaderWrapper reader;
         ItemListPanel itemList;
         IContainer components;
         Panel topPanel;
@@ -87,35 +87,35 @@ namespace App
 
         public CardEnrollmentForm()
         {
-            abh();
+            InitializeComponent();
             syncContext = SynchronizationContext.Current;
-            startupCheck = Settings.Default.Fingerprint;
+            fingerprintEnabled = Settings.Default.Fingerprint;
             Text = EmbeddedBlobAlt.ala(2691) + Application.ProductVersion;
             now = DateTime.Now;
-            cnd().ConfigureAwait(EmbeddedBlob.ajr(4172) != 0);
-            Task.Run(abi);
-            deviceId = Settings.Default.StationCode;
-            // When this check yields zero, the constructor stops after the message call, so the
+            ApplySettings().ConfigureAwait(EmbeddedBlob.ajr(4172) != 0);
+            Task.Run(LoadCardTypes);
+            stationCode = Settings.Default.StationCode;
+            // When the station code is empty, the constructor stops after the message call, so the
             // reader objects, the remaining setup calls and the clock timer are never created.
             // Code that later uses those members must allow for them being null.
-            if (deviceId.Length == 0)
+            if (stationCode.Length == 0)
             {
-                aav(EmbeddedBlobAlt.ala(2708), EmbeddedBlob.ajr(4176));
+                ShowMessage(EmbeddedBlobAlt.ala(2708), EmbeddedBlob.ajr(4176));
                 return;
             }
             // The wrapper is built from a member of the host, so the host must exist before the
             // wrapper.
-            yh = new ReaderHost();
-            yi = new ReaderWrapper(((ReaderAdapter)yh).__n68aa2e2ee5dff96e3355e6c7);
-            aax();
-            aaw();
-            aav();
-            cnc().ConfigureAwait(EmbeddedBlob.ajr(4180) != 0);
-            abb();
+            readerHost = new ReaderHost();
+            reader = new ReaderWrapper(readerHost.ReaderControl);
+            SetUpReader();
+            CreatePopups();
+            ClearMember();
+            FocusCardNumberWhenShown().ConfigureAwait(EmbeddedBlob.ajr(4180) != 0);
+            HookEvents();
             // The timer is built without a schedule and only starts once the following call sets
             // its due time and period. Its callback runs on a thread-pool thread, not the UI
             // thread.
-            clockTimer = new System.Threading.Timer(aav);
+            clockTimer = new System.Threading.Timer(UpdateClock);
             clockTimer.Change(EmbeddedBlob.ajr(4184), EmbeddedBlob.ajr(4188));
         }
 
@@ -138,7 +138,7 @@ namespace App
         /// Applies the settings to the window, and hands the UI context to the card-type list
         /// before anything fills it.
         /// </summary>
-        Task cnd()
+        Task ApplySettings()
         {
             var settings = Settings.Default;
             itemList.SetContext(syncContext);
@@ -160,7 +160,7 @@ namespace App
         /// <summary>
         /// Runs on the thread pool: asks the server for the card types and fills the list.
         /// </summary>
-        void abi()
+        void LoadCardTypes()
         {
             try
             {
@@ -172,13 +172,13 @@ namespace App
             }
         }
 
-        void aax()
+        void SetUpReader()
         {
-            fingerprintControl = ((ReaderAdapter)yh).__n68aa2e2ee5dff96e3355e6c7;
-            scanButton.Enabled = startupCheck;
+            fingerprintControl = readerHost.ReaderControl;
+            scanButton.Enabled = fingerprintEnabled;
         }
 
-        void aaw()
+        void CreatePopups()
         {
             var keyboard = new VirtualKeyboard { AutoClose = true, ClearFirst = true };
             keyboard.Popup = keyboardDialog = Host(keyboard, keyboard.PrimaryButton, keyboard.SecondaryButton);
@@ -202,7 +202,7 @@ namespace App
         /// <summary>
         /// Clears the member display.
         /// </summary>
-        void aav()
+        void ClearMember()
         {
             selectedRecord = null;
             ShowMember(null);
@@ -211,7 +211,7 @@ namespace App
         /// <summary>
         /// The clock: on the UI context, writes the boxes whose day, minute or second changed.
         /// </summary>
-        void aav(object state)
+        void UpdateClock(object state)
         {
             syncContext.Post(_ =>
             {
@@ -234,7 +234,7 @@ namespace App
         /// <summary>
         /// Shows a message, and clears it after duration ms unless another has replaced it.
         /// </summary>
-        void aav(string text, int duration)
+        void ShowMessage(string text, int duration)
         {
             messageTimer?.Dispose();
             messagePending = true;
@@ -251,13 +251,13 @@ namespace App
 
         void Say(string text)
         {
-            aav(text, EmbeddedBlob.ajr(4176));
+            ShowMessage(text, EmbeddedBlob.ajr(4176));
         }
 
         /// <summary>
         /// Waits for the window to be shown, then puts the focus where the card reader types.
         /// </summary>
-        async Task cnc()
+        async Task FocusCardNumberWhenShown()
         {
             var shown = new TaskCompletionSource<bool>();
             Shown += (sender, e) => shown.TrySetResult(true);
@@ -265,7 +265,7 @@ namespace App
             cardNumberTextBox.Focus();
         }
 
-        void abb()
+        void HookEvents()
         {
             firstModeButton.Click += (sender, e) => ((IJob)fourthDialog.FindNamedControl()).Run();
             photoButton.Click += (sender, e) => AskPhoto();
@@ -383,7 +383,7 @@ namespace App
             if (captureActive || selectedRecord == null)
                 return;
             captureActive = true;
-            templates.Add(await Task.Run(() => yi.Capture()));
+            templates.Add(await Task.Run(() => reader.Capture()));
             counterTextBox.Text = templates.Count.ToString();
             progressLabel.Text = templates.Count + " / 3";
             if (templates.Count == 3)

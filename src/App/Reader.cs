@@ -7,14 +7,14 @@ namespace App
     /// </summary>
     internal class ReaderAdapter
     {
-        internal AxGrFingerXCtrl __n68aa2e2ee5dff96e3355e6c7;
+        internal AxGrFingerXCtrl ReaderControl;
     }
 
     internal sealed class ReaderHost : ReaderAdapter
     {
         internal ReaderHost()
         {
-            __n68aa2e2ee5dff96e3355e6c7 = new AxGrFingerXCtrl();
+            ReaderControl = new AxGrFingerXCtrl();
         }
     }
 
