@@ -33,7 +33,7 @@ namespace Tests
                 search.SearchButton.PerformClick();
                 Ui.When<SearchBox>(found => found.Panel.Controls.Count == 1, found => found.SubmitButton.PerformClick());
             });
-            Ui.Find<Button>(form, "firstModeButton").PerformClick();
+            Ui.Find<Button>(form, "findMemberButton").PerformClick();
         }
 
         [Fact]
@@ -97,7 +97,7 @@ namespace Tests
         {
             var form = Open();
             Label message = Ui.Find<Label>(form, "messageLabel");
-            Button enroll = Ui.Find<Button>(form, "secondModeButton");
+            Button enroll = Ui.Find<Button>(form, "enrollButton");
             var tiles = Ui.Find<FlowLayoutPanel>(form, "flAllItem").Controls;
             Assert.True(Ui.Pump(() => tiles.Count == 3));
             ChooseMember(form, "1002");

@@ -29,13 +29,13 @@ namespace App
             this.detailLabel4 = new Label { Name = "detailLabel4", Location = new Point(140, 155), Size = new Size(400, 25) };
             this.label9 = new Label { Name = "label9", Text = "Photo file", Location = new Point(10, 190), Size = new Size(120, 25) };
             this.detailLabel5 = new Label { Name = "detailLabel5", Location = new Point(140, 190), Size = new Size(400, 25) };
-            this.firstModeButton = Util.NewButton("firstModeButton", "Find member", 790, 100, 220, 55);
+            this.findMemberButton = Util.NewButton("findMemberButton", "Find member", 790, 100, 220, 55);
             this.photoButton = Util.NewButton("photoButton", "Photo", 790, 165, 220, 55);
             this.label3 = new Label { Name = "label3", Text = "Card number", Location = new Point(10, 375), Size = new Size(140, 25) };
             this.cardNumberTextBox = new TextBox { Name = "cardNumberTextBox", Location = new Point(160, 372), Size = new Size(250, 30) };
             this.label4 = new Label { Name = "label4", Text = "Card type", Location = new Point(10, 410), Size = new Size(140, 25) };
             this.itemList = new ItemListPanel { Name = "itemList", Location = new Point(10, 435), Size = new Size(770, 200) };
-            this.secondModeButton = Util.NewButton("secondModeButton", "Enroll card", 790, 372, 220, 70);
+            this.enrollButton = Util.NewButton("enrollButton", "Enroll card", 790, 372, 220, 70);
             this.scanButton = Util.NewButton("scanButton", "Scan finger", 790, 455, 220, 55);
             this.counterTextBox = new TextBox { Name = "counterTextBox", Location = new Point(790, 520), Size = new Size(60, 25), ReadOnly = true };
             this.progressLabel = new Label { Name = "progressLabel", Location = new Point(860, 523), Size = new Size(150, 25) };
@@ -50,8 +50,8 @@ namespace App
                 this.label2, this.label5, this.detailLabel1, this.label6, this.detailLabel2, this.label7, this.detailLabel3,
                 this.label8, this.detailLabel4, this.label9, this.detailLabel5 });
             this.Controls.AddRange(new Control[] {
-                this.topPanel, this.photoBox, this.infoPanel, this.firstModeButton, this.photoButton, this.label3,
-                this.cardNumberTextBox, this.label4, this.itemList, this.secondModeButton, this.scanButton,
+                this.topPanel, this.photoBox, this.infoPanel, this.findMemberButton, this.photoButton, this.label3,
+                this.cardNumberTextBox, this.label4, this.itemList, this.enrollButton, this.scanButton,
                 this.counterTextBox, this.progressLabel, this.textBox1, this.messageLabel });
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(1024, 700);

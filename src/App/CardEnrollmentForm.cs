@@ -44,9 +44,9 @@ namespace App
         byte firstCode;
         byte secondCode;
         DialogForm keyboardDialog;
-        DialogForm secondDialog;
-        DialogForm thirdDialog;
-        DialogForm fourthDialog;
+        DialogForm keypadDialog;
+        DialogForm confirmDialog;
+        DialogForm searchDialog;
         string stationCode;
         HubController hub = new HubController(Settings.Default.URL);
         ReaderHost readerHost;
@@ -62,7 +62,7 @@ namespace App
         Label label1;
         Label label2;
         Label label3;
-        Button firstModeButton;
+        Button findMemberButton;
         TextBox cardNumberTextBox;
         Label label4;
         Label detailLabel1;
@@ -82,7 +82,7 @@ namespace App
         Label detailLabel4;
         Label label9;
         Label detailLabel5;
-        Button secondModeButton;
+        Button enrollButton;
         Button photoButton;
 
         public CardEnrollmentForm()
@@ -184,12 +184,12 @@ namespace App
             keyboard.Popup = keyboardDialog = Host(keyboard, keyboard.PrimaryButton, keyboard.SecondaryButton);
             var keypad = new DecimalPicker { ClearFirst = true, Ok = AskConfirm };
             keypad.SetDecimalPlaces(2);
-            keypad.Popup = secondDialog = Host(keypad, keypad.NumericKeyButton14, keypad.NumericKeyButton15);
+            keypad.Popup = keypadDialog = Host(keypad, keypad.NumericKeyButton14, keypad.NumericKeyButton15);
             var confirm = new ConfirmDialog { Yes = SendEnroll, No = () => Say("Nothing was sent") };
-            confirm.Popup = thirdDialog = Host(confirm, confirm.YesButton, confirm.NoButton);
+            confirm.Popup = confirmDialog = Host(confirm, confirm.YesButton, confirm.NoButton);
             var search = new SearchBox { Hub = hub, Context = syncContext, AutoSearch = true, ClearFirst = true, PopupAlphaNumeric = keyboardDialog, OkAction = LoadMember };
             // Enter stays with the search box, which searches on it, so the host gets no accept button.
-            search.Popup = fourthDialog = Host(search, null, search.CloseButton);
+            search.Popup = searchDialog = Host(search, null, search.CloseButton);
         }
 
         static DialogForm Host(Control control, Button ok, Button cancel)
@@ -267,7 +267,7 @@ namespace App
 
         void HookEvents()
         {
-            firstModeButton.Click += (sender, e) => ((IJob)fourthDialog.FindNamedControl()).Run();
+            findMemberButton.Click += (sender, e) => ((IJob)searchDialog.FindNamedControl()).Run();
             photoButton.Click += (sender, e) => AskPhoto();
             photoBox.ClickPicture = AskPhoto;
             // A card reader types like a keyboard and ends with Enter.
@@ -282,7 +282,7 @@ namespace App
             };
             cardNumberTextBox.Click += (sender, e) => AskKeyboard("Card number", value => cardNumberTextBox.Text = value);
             itemList.OnClickItem = ChooseItem;
-            secondModeButton.Click += (sender, e) => Enroll();
+            enrollButton.Click += (sender, e) => Enroll();
             scanButton.Click += (sender, e) => Scan();
         }
 
@@ -349,13 +349,13 @@ namespace App
             if (missing != null)
                 Say("Missing: " + missing);
             else
-                ((IJob)secondDialog.FindNamedControl()).Run();
+                ((IJob)keypadDialog.FindNamedControl()).Run();
         }
 
         void AskConfirm(decimal fee)
         {
             amount = fee;
-            var confirm = (ConfirmDialog)thirdDialog.FindNamedControl();
+            var confirm = (ConfirmDialog)confirmDialog.FindNamedControl();
             confirm.SetMessage("Enroll this card?");
             confirm.SetDetail($"{selectedRecord.Name}: card {cardNumber}, type {selectedItem}, fee {amount:0.00}");
             confirm.Run();
