@@ -60,7 +60,7 @@ namespace Tests
             timer.Tick += (sender, e) =>
             {
                 foreach (Form form in Application.OpenForms)
-                    if (form.Modal && form.Visible && form is DialogForm dialog && dialog.FindNamedControl() is T control && ready(control))
+                    if (form.Modal && form.Visible && form is DialogForm dialog && dialog.HostedControl() is T control && ready(control))
                     {
                         timer.Dispose();
                         act(control);

@@ -267,7 +267,7 @@ namespace App
 
         void HookEvents()
         {
-            findMemberButton.Click += (sender, e) => ((IJob)searchDialog.FindNamedControl()).Run();
+            findMemberButton.Click += (sender, e) => ((IJob)searchDialog.HostedControl()).Run();
             photoButton.Click += (sender, e) => AskPhoto();
             photoBox.ClickPicture = AskPhoto;
             // A card reader types like a keyboard and ends with Enter.
@@ -288,7 +288,7 @@ namespace App
 
         void AskKeyboard(string prompt, Action<string> ok)
         {
-            var keyboard = (VirtualKeyboard)keyboardDialog.FindNamedControl();
+            var keyboard = (VirtualKeyboard)keyboardDialog.HostedControl();
             keyboard.SetDisplay(prompt);
             keyboard.Ok = ok;
             keyboard.Run();
@@ -349,13 +349,13 @@ namespace App
             if (missing != null)
                 Say("Missing: " + missing);
             else
-                ((IJob)keypadDialog.FindNamedControl()).Run();
+                ((IJob)keypadDialog.HostedControl()).Run();
         }
 
         void AskConfirm(decimal fee)
         {
             amount = fee;
-            var confirm = (ConfirmDialog)confirmDialog.FindNamedControl();
+            var confirm = (ConfirmDialog)confirmDialog.HostedControl();
             confirm.SetMessage("Enroll this card?");
             confirm.SetDetail($"{selectedRecord.Name}: card {cardNumber}, type {selectedItem}, fee {amount:0.00}");
             confirm.Run();

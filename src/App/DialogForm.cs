@@ -29,7 +29,7 @@ namespace App
             get { return this.cancel; }
             set { this.cancel = value; }
         }
-        public Control FindNamedControl()
+        public Control HostedControl()
         {
             // Returns the first child in z-order, which is the hosted control only while it stays
             // first; throws if the form has no controls.

@@ -127,7 +127,7 @@ namespace App
                 txt.Text = string.Empty;
             else if (sender == ExpandButton)
             {
-                VirtualKeyboard keyboard = (VirtualKeyboard)alphaNumeric.FindNamedControl();
+                VirtualKeyboard keyboard = (VirtualKeyboard)alphaNumeric.HostedControl();
                 keyboard.Ok = value => txt.Text = value;
                 keyboard.Run();
             }
