@@ -59,7 +59,7 @@ namespace Tests
             var box = new LabelledImageBox { ClickPicture = () => clicked = true };
             box.SetValue("  Ada Brown ");
             Assert.Equal("Ada Brown", Ui.Find<TextBox>(box, "textBox").Text);
-            box.SetCaption(" photos/1.jpg ");
+            box.SetPicturePath(" photos/1.jpg ");
             Assert.Equal("photos/1.jpg", Ui.Find<PictureBox>(box, "pictureBox").ImageLocation);
             Ui.Click(Ui.Find<PictureBox>(box, "pictureBox"));
             Assert.True(clicked);

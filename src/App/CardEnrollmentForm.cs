@@ -327,7 +327,7 @@ namespace App
         void ShowMember(WebLis.SubRec rec)
         {
             photoBox.SetValue(rec?.Name);
-            photoBox.SetCaption(string.IsNullOrEmpty(rec?.Filename) ? null : Path.Combine(Settings.Default.AppDir, rec.Filename));
+            photoBox.SetPicturePath(string.IsNullOrEmpty(rec?.Filename) ? null : Path.Combine(Settings.Default.AppDir, rec.Filename));
             detailLabel1.Text = rec?.Code;
             detailLabel2.Text = rec?.Name;
             detailLabel3.Text = rec?.SerialNo.ToString();

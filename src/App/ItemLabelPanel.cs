@@ -71,7 +71,7 @@ namespace App
             this.SetLabelText(this.titleLabel, value);
         }
 
-        public void SetSubtitle(Color value)
+        public void SetSubtitleColor(Color value)
         {
             this.subtitleLabel.ForeColor = value;
         }
@@ -88,12 +88,12 @@ namespace App
             }
         }
 
-        public string GetCaption()
+        public string GetPicturePath()
         {
-            return this.captionPath;
+            return this.picturePath;
         }
 
-        public void SetCaption(string value)
+        public void SetPicturePath(string value)
         {
             string text;
             if (!string.IsNullOrEmpty(value))
@@ -104,7 +104,7 @@ namespace App
             {
                 text = string.Empty;
             }
-            this.captionPath = text;
+            this.picturePath = text;
             this.pictureBox.ImageLocation = text;
         }
 
@@ -149,6 +149,6 @@ namespace App
 
         private Action<ItemLabelPanel> onClickItem;
 
-        private string captionPath = string.Empty;
+        private string picturePath = string.Empty;
     }
 }

@@ -86,9 +86,8 @@ namespace App
                     ele.SetTitle(item.Code);
                     ele.SetSubtitle(item.Name);
                     ele.Unit = item.Unit;
-                    // This overload sets the subtitle colour, not its text; every new tile gets
-                    // the same colour.
-                    ele.SetSubtitle(highlightColor);
+                    // Every new tile gets the same subtitle colour.
+                    ele.SetSubtitleColor(highlightColor);
                     // The handler is copied when the tile is made, so a later change to
                     // OnClickItem does not reach existing tiles.
                     ele.OnClickItem = OnClickItem;

@@ -44,12 +44,12 @@ namespace App
             this.textBox.Text = text;
         }
 
-        public string GetCaption()
+        public string GetPicturePath()
         {
-            return this.captionPath;
+            return this.picturePath;
         }
 
-        public void SetCaption(string value)
+        public void SetPicturePath(string value)
         {
             string text;
             if (!string.IsNullOrEmpty(value))
@@ -60,7 +60,7 @@ namespace App
             {
                 text = "";
             }
-            this.captionPath = text;
+            this.picturePath = text;
             this.pictureBox.ImageLocation = text;
         }
 
@@ -83,7 +83,7 @@ namespace App
 
         private string valueText = string.Empty;
 
-        private string captionPath;
+        private string picturePath;
 
         private IContainer components;
 
