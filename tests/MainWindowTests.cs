@@ -112,7 +112,7 @@ namespace Tests
                 {
                     keypad.NumericKeyButton02.PerformClick();
                     keypad.NumericKeyButton05.PerformClick();
-                    keypad.NumericKeyButton14.PerformClick();
+                    keypad.OkButton.PerformClick();
                 });
                 Ui.When<ConfirmDialog>(confirm => true, confirm => confirm.YesButton.PerformClick());
                 enroll.PerformClick();

@@ -34,18 +34,18 @@ namespace Tests
             keypad.Popup = dialog;
             decimal? handed = null;
             keypad.Ok = value => handed = value;
-            foreach (Button key in new[] { keypad.NumericKeyButton02, keypad.NumericKeyButton05, keypad.NumericKeyButton11,
-                keypad.NumericKeyButton05, keypad.NumericKeyButton11, keypad.NumericKeyButton01, keypad.NumericKeyButton07 })
+            foreach (Button key in new[] { keypad.NumericKeyButton02, keypad.NumericKeyButton05, keypad.PointButton,
+                keypad.NumericKeyButton05, keypad.PointButton, keypad.NumericKeyButton01, keypad.NumericKeyButton07 })
                 key.PerformClick();
             Assert.Equal("25.51", keypad.amountBox.Text);
-            keypad.NumericKeyButton14.PerformClick();
+            keypad.OkButton.PerformClick();
             Assert.Null(handed);
             Assert.Equal("20.00", keypad.amountBox.Text);
-            keypad.NumericKeyButton13.PerformClick();
+            keypad.ClearButton.PerformClick();
             keypad.NumericKeyButton01.PerformClick();
             keypad.IncrementButton.PerformClick();
             Assert.Equal("1.01", keypad.amountBox.Text);
-            keypad.NumericKeyButton14.PerformClick();
+            keypad.OkButton.PerformClick();
             Assert.Equal(1.01m, handed);
             Assert.False(dialog.Visible);
         }
@@ -56,7 +56,7 @@ namespace Tests
             var keypad = new DecimalPicker();
             Ui.Host(keypad);
             keypad.NumericKeyButton03.PerformClick();
-            keypad.NumericKeyButton11.PerformClick();
+            keypad.PointButton.PerformClick();
             keypad.NumericKeyButton10.PerformClick();
             Assert.Equal("30", keypad.amountBox.Text);
         }

@@ -184,7 +184,7 @@ namespace App
             keyboard.Popup = keyboardDialog = Host(keyboard, keyboard.PrimaryButton, keyboard.SecondaryButton);
             var keypad = new DecimalPicker { ClearFirst = true, Ok = AskConfirm };
             keypad.SetDecimalPlaces(2);
-            keypad.Popup = keypadDialog = Host(keypad, keypad.NumericKeyButton14, keypad.NumericKeyButton15);
+            keypad.Popup = keypadDialog = Host(keypad, keypad.OkButton, keypad.CancelButton);
             var confirm = new ConfirmDialog { Yes = SendEnroll, No = () => Say("Nothing was sent") };
             confirm.Popup = confirmDialog = Host(confirm, confirm.YesButton, confirm.NoButton);
             var search = new SearchBox { Hub = hub, Context = syncContext, AutoSearch = true, ClearFirst = true, PopupAlphaNumeric = keyboardDialog, OkAction = LoadMember };

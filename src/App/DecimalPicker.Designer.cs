@@ -20,19 +20,19 @@ namespace App
             this.NumericKeyButton02 = Util.NewButton("NumericKeyButton02", "2", 95, 215, 80, 60);
             this.NumericKeyButton03 = Util.NewButton("NumericKeyButton03", "3", 180, 215, 80, 60);
             this.NumericKeyButton10 = Util.NewButton("NumericKeyButton10", "0", 10, 280, 80, 60);
-            this.NumericKeyButton11 = Util.NewButton("NumericKeyButton11", ".", 95, 280, 80, 60);
-            this.NumericKeyButton12 = Util.NewButton("NumericKeyButton12", "Back", 180, 280, 80, 60);
-            this.NumericKeyButton13 = Util.NewButton("NumericKeyButton13", "C", 265, 85, 75, 60);
+            this.PointButton = Util.NewButton("PointButton", ".", 95, 280, 80, 60);
+            this.BackButton = Util.NewButton("BackButton", "Back", 180, 280, 80, 60);
+            this.ClearButton = Util.NewButton("ClearButton", "C", 265, 85, 75, 60);
             this.IncrementButton = Util.NewButton("IncrementButton", "+", 265, 150, 75, 60);
-            this.NumericKeyButton14 = Util.NewButton("NumericKeyButton14", "OK", 265, 215, 75, 60);
-            this.NumericKeyButton15 = Util.NewButton("NumericKeyButton15", "Cancel", 265, 280, 75, 60);
+            this.OkButton = Util.NewButton("OkButton", "OK", 265, 215, 75, 60);
+            this.CancelButton = Util.NewButton("CancelButton", "Cancel", 265, 280, 75, 60);
             this.SuspendLayout();
             this.Controls.AddRange(new Control[] {
                 this.lblCaption, this.lblMoney, this.amountBox,
                 this.NumericKeyButton01, this.NumericKeyButton02, this.NumericKeyButton03, this.NumericKeyButton04, this.NumericKeyButton05,
                 this.NumericKeyButton06, this.NumericKeyButton07, this.NumericKeyButton08, this.NumericKeyButton09, this.NumericKeyButton10,
-                this.NumericKeyButton11, this.NumericKeyButton12, this.NumericKeyButton13, this.IncrementButton, this.NumericKeyButton14,
-                this.NumericKeyButton15 });
+                this.PointButton, this.BackButton, this.ClearButton, this.IncrementButton, this.OkButton,
+                this.CancelButton });
             this.Name = "DecimalPicker";
             this.Size = new Size(350, 350);
             this.ResumeLayout(false);

@@ -20,12 +20,12 @@ namespace App
         public Button NumericKeyButton09;
         public Button NumericKeyButton10;
         public Button IncrementButton;
-        public Button NumericKeyButton11;
+        public Button PointButton;
         public TextBox amountBox;
-        public Button NumericKeyButton12;
-        public Button NumericKeyButton13;
-        public Button NumericKeyButton14;
-        public Button NumericKeyButton15;
+        public Button BackButton;
+        public Button ClearButton;
+        public Button OkButton;
+        public Button CancelButton;
         private Label lblMoney;
         private Label lblCaption;
 
@@ -47,14 +47,14 @@ namespace App
         /// Starts at zero; SetValue updates the string form rather than this field.
         /// </summary>
         private decimal _Value = 0;
-        private byte Decimal = 0;
+        private byte decimalPlaces = 0;
         public byte GetDecimalPlaces()
         {
-            return this.Decimal;
+            return this.decimalPlaces;
         }
         public void SetDecimalPlaces(byte value)
         {
-            this.Decimal = value;
+            this.decimalPlaces = value;
             // Incrementing makes sense only with a fractional part, so zero decimal places
             // disables it.
             IncrementButton.Enabled = value > 0;
@@ -79,7 +79,7 @@ namespace App
         {
             // The stored value is the formatted string at the current decimal places, so call
             // SetDecimalPlaces before SetValue; changing places afterwards does not reformat it.
-            _ValueString = NumberFormatter.Decimal(value, this.Decimal, false, false);
+            _ValueString = NumberFormatter.Decimal(value, this.decimalPlaces, false, false);
             this.OnValueStringUpdate();
         }
 
@@ -113,7 +113,7 @@ namespace App
         {
             Button button = (Button)sender;
             int dot = _ValueString.IndexOf('.');
-            if (button == NumericKeyButton14)
+            if (button == OkButton)
             {
                 decimal value = ParseValueString();
                 // Limits apply only once MaxValue is above MinValue; a value outside them is not
@@ -128,7 +128,7 @@ namespace App
                 Popup?.Close();
                 return;
             }
-            if (button == NumericKeyButton15)
+            if (button == CancelButton)
             {
                 Cancel?.Invoke(_Value);
                 Popup?.Close();
@@ -136,22 +136,22 @@ namespace App
             }
             if (button == IncrementButton)
             {
-                SetValue(ParseValueString() + 1m / (decimal)Math.Pow(10, this.Decimal));
+                SetValue(ParseValueString() + 1m / (decimal)Math.Pow(10, this.decimalPlaces));
                 return;
             }
-            if (button == NumericKeyButton12)
+            if (button == BackButton)
             {
                 if (_ValueString.Length > 0)
                     _ValueString = _ValueString.Substring(0, _ValueString.Length - 1);
             }
-            else if (button == NumericKeyButton13)
+            else if (button == ClearButton)
                 _ValueString = String.Empty;
-            else if (button == NumericKeyButton11)
+            else if (button == PointButton)
             {
-                if (this.Decimal > 0 && dot < 0)
+                if (this.decimalPlaces > 0 && dot < 0)
                     _ValueString += ".";
             }
-            else if (dot < 0 || _ValueString.Length - dot - 1 < this.Decimal)
+            else if (dot < 0 || _ValueString.Length - dot - 1 < this.decimalPlaces)
                 _ValueString += button.Text;
             this.OnValueStringUpdate();
         }
