@@ -18,7 +18,7 @@ namespace Tests
             keyboard.Ok = value => typed = value;
             Ui.Pump(() => dialog.AcceptButton != null, 1000);
             Assert.Same(keyboard.PrimaryButton, dialog.AcceptButton);
-            foreach (string key in new[] { "bt11", "bt43", "bt12", "bt1", "bt44", "bt42", "bt37", "bt43", "bt13" })
+            foreach (string key in new[] { "bt11", "btShift", "bt12", "bt1", "btBack", "btSpace", "bt37", "btShift", "bt13" })
                 Ui.Find<Button>(keyboard, key).PerformClick();
             keyboard.PrimaryButton.PerformClick();
             Assert.Equal("qW -e", typed);

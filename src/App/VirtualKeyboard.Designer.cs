@@ -50,10 +50,10 @@ namespace App
             this.bt39 = Util.NewButton("bt39", "@", 590, 230, 60, 55);
             this.bt40 = Util.NewButton("bt40", "/", 655, 230, 60, 55);
             this.bt41 = Util.NewButton("bt41", "_", 680, 110, 60, 55);
-            this.bt42 = Util.NewButton("bt42", "Space", 150, 290, 300, 55);
-            this.bt43 = Util.NewButton("bt43", "Shift", 10, 290, 135, 55);
-            this.bt44 = Util.NewButton("bt44", "Back", 455, 290, 135, 55);
-            this.bt45 = Util.NewButton("bt45", "Clear", 595, 290, 135, 55);
+            this.btSpace = Util.NewButton("btSpace", "Space", 150, 290, 300, 55);
+            this.btShift = Util.NewButton("btShift", "Shift", 10, 290, 135, 55);
+            this.btBack = Util.NewButton("btBack", "Back", 455, 290, 135, 55);
+            this.btClear = Util.NewButton("btClear", "Clear", 595, 290, 135, 55);
             this.PrimaryButton = Util.NewButton("PrimaryButton", "OK", 740, 50, 90, 115);
             this.SecondaryButton = Util.NewButton("SecondaryButton", "Cancel", 740, 170, 90, 115);
             this.SuspendLayout();
@@ -63,7 +63,7 @@ namespace App
                 this.bt11, this.bt12, this.bt13, this.bt14, this.bt15, this.bt16, this.bt17, this.bt18, this.bt19,
                 this.bt20, this.bt21, this.bt22, this.bt23, this.bt24, this.bt25, this.bt26, this.bt27, this.bt28,
                 this.bt29, this.bt30, this.bt31, this.bt32, this.bt33, this.bt34, this.bt35, this.bt36, this.bt37,
-                this.bt38, this.bt39, this.bt40, this.bt41, this.bt42, this.bt43, this.bt44, this.bt45 });
+                this.bt38, this.bt39, this.bt40, this.bt41, this.btSpace, this.btShift, this.btBack, this.btClear });
             this.Name = "VirtualKeyboard";
             this.Size = new Size(840, 355);
             this.ResumeLayout(false);

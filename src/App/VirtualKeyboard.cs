@@ -64,10 +64,10 @@ namespace App
         private Button bt39;
         private Button bt40;
         private Button bt41;
-        private Button bt42;
-        private Button bt43;
-        private Button bt44;
-        private Button bt45;
+        private Button btSpace;
+        private Button btShift;
+        private Button btBack;
+        private Button btClear;
 
         private TextBox txt;
         private Label lb;
@@ -92,7 +92,7 @@ namespace App
                 if (x is Button)
                 {
                     var b = (Button)x;
-                    b.Click += new EventHandler(Yn_Click);
+                    b.Click += new EventHandler(Key_Click);
                 }
         }
 
@@ -184,7 +184,7 @@ namespace App
             _Popup.ShowDialog();
         }
 
-        private void Yn_Click(object sender, EventArgs e)
+        private void Key_Click(object sender, EventArgs e)
         {
             var b = (Button)sender;
             if (b == PrimaryButton)
@@ -198,17 +198,17 @@ namespace App
                 _Cancel?.Invoke(GetInput());
                 _Popup?.Close();
             }
-            else if (b == bt42)
+            else if (b == btSpace)
                 AppendInput(' ');
-            else if (b == bt43)
+            else if (b == btShift)
                 SetShiftState(bt11.Text == bt11.Text.ToLower());
-            else if (b == bt44)
+            else if (b == btBack)
             {
                 if (txt.TextLength > 0)
                     txt.Text = txt.Text.Substring(0, txt.TextLength - 1);
                 txt.SelectionStart = txt.TextLength;
             }
-            else if (b == bt45)
+            else if (b == btClear)
                 txt.Text = string.Empty;
             else if (b.Text.Length == 1)
                 AppendInput(b.Text[0]);
