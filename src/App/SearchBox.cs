@@ -48,23 +48,23 @@ namespace App
         }
         public SynchronizationContext Context { get; set; }
 
-        private string initVal;
+        private string searchCode;
         public string GetSearchText()
         {
-            return initVal;
+            return searchCode;
         }
         public void SetSearchText(string value)
         {
-            string old = initVal;
-            initVal = TextNormalizer.Numeric(value);
+            string old = searchCode;
+            searchCode = TextNormalizer.Numeric(value);
             // Compared after normalizing, so input that normalizes to the same code leaves the
             // typed text and results as they are.
-            if (initVal != old) {
+            if (searchCode != old) {
                 // Clear Input
                 txt.Text = string.Empty;
                 // Runs only when the normalized code changed; setting the same code again never
                 // triggers a search.
-                __AutoSearch();
+                SearchIfAuto();
             }
         }
 
@@ -103,7 +103,7 @@ namespace App
             if (ClearFirst)
             {
                 txt.Text = string.Empty;
-                initVal = null;
+                searchCode = null;
                 ClearResults();
             }
             Popup.ShowDialog();
@@ -141,7 +141,7 @@ namespace App
             Popup?.Close();
         }
 
-        private bool __PreviewKeyDown(ref Message m)
+        private bool PreviewSearchKey(ref Message m)
         {
             const int WM_KEYDOWN = 0x100;
             if (m.Msg != WM_KEYDOWN)
@@ -156,7 +156,7 @@ namespace App
             return true;
         }
 
-        private void __AutoSearch()
+        private void SearchIfAuto()
         {
             if (AutoSearch)
                 RefreshResults();
@@ -183,7 +183,7 @@ namespace App
         /// </summary>
         private async void RefreshResults()
         {
-            string code = initVal;
+            string code = searchCode;
             System.Collections.Generic.List<WebLis.SearchRec> found = null;
             try
             {
@@ -212,7 +212,7 @@ namespace App
         {
             // The preview hook runs first, and a true result stops base key preview for that
             // message.
-            return this.__PreviewKeyDown(ref m) || base.ProcessKeyPreview(ref m);
+            return this.PreviewSearchKey(ref m) || base.ProcessKeyPreview(ref m);
         }
 
         protected override void Dispose(bool disposing)
