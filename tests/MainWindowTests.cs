@@ -76,7 +76,7 @@ namespace Tests
             Assert.True(Ui.Pump(() => search.Panel.Controls.Count == 2));
             var second = (StatusPanel)search.Panel.Controls[1];
             Assert.True(Ui.Pump(() => second.GetName() == "Ben Carter"));
-            Ui.Click(Ui.Find<TextBox>(second, "txtScanVersion"));
+            Ui.Click(Ui.Find<TextBox>(second, "txtName"));
             Assert.True(Ui.Pump(() => StatusState.Panel == second));
             search.SubmitButton.PerformClick();
             Assert.Same(second, handed);
@@ -89,7 +89,7 @@ namespace Tests
             search.Popup = Ui.Host(search);
             search.SetSearchText("1001");
             Assert.True(Ui.Pump(() => search.Panel.Controls.Count == 1
-                && Ui.Find<TextBox>(search.Panel, "txtLastTransmission").Text.StartsWith("WorkShop down at")));
+                && Ui.Find<TextBox>(search.Panel, "txtStartDate").Text.StartsWith("WorkShop down at")));
         }
 
         [Fact]

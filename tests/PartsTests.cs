@@ -40,16 +40,16 @@ namespace Tests
             panel.SetMeasureId(7);
             panel.SetName("Ada");
             panel.SetDuration(TimeSpan.FromMinutes(90));
-            Assert.True(Ui.Pump(() => Ui.Find<TextBox>(panel, "txtLongestTime").Text == "1:30"));
-            Assert.Equal("7", Ui.Find<TextBox>(panel, "txtValue").Text);
+            Assert.True(Ui.Pump(() => Ui.Find<TextBox>(panel, "txtDuration").Text == "1:30"));
+            Assert.Equal("7", Ui.Find<TextBox>(panel, "txtMeasureId").Text);
             Assert.Equal("Ada", panel.GetName());
             panel.Reset(true);
-            TextBox start = Ui.Find<TextBox>(panel, "txtLastTransmission");
+            TextBox start = Ui.Find<TextBox>(panel, "txtStartDate");
             Assert.True(Ui.Pump(() => start.Text.Contains("down at")));
-            Assert.Equal(Color.Red, Ui.Find<TextBox>(panel, "txtValue").BackColor);
+            Assert.Equal(Color.Red, Ui.Find<TextBox>(panel, "txtMeasureId").BackColor);
             Assert.Equal(TimeSpan.Zero, panel.GetDuration());
             panel.Reset(false);
-            Assert.True(Ui.Pump(() => Ui.Find<TextBox>(panel, "txtValue").BackColor == Color.White));
+            Assert.True(Ui.Pump(() => Ui.Find<TextBox>(panel, "txtMeasureId").BackColor == Color.White));
         }
 
         [Fact]

@@ -6,19 +6,19 @@ namespace App
 {
     public sealed partial class StatusPanel : UserControl
     {
-        uint idProcess = 0;
-        int born = 0;
-        int lastComm = 0;
-        TimeSpan longestTime = new TimeSpan();
+        uint measureId = 0;
+        int startDate = 0;
+        int endDate = 0;
+        TimeSpan duration = new TimeSpan();
 
         private System.ComponentModel.IContainer components = null;
 
-        private TextBox txtValue;
-        private TextBox txtLastTransmission;
-        private TextBox txtLastComm;
-        private TextBox txtScanVersion;
-        private TextBox txtProcess;
-        private TextBox txtLongestTime;
+        private TextBox txtMeasureId;
+        private TextBox txtStartDate;
+        private TextBox txtEndDate;
+        private TextBox txtName;
+        private TextBox txtNote;
+        private TextBox txtDuration;
 
         private CardEnrollmentForm controller;
         private uint detId;
@@ -38,72 +38,72 @@ namespace App
 
         public uint GetMeasureId()
         {
-            return idProcess;
+            return measureId;
         }
 
         public void SetMeasureId(uint value)
         {
-            idProcess = value;
-            SetText(txtValue, value.ToString());
+            measureId = value;
+            SetText(txtMeasureId, value.ToString());
         }
 
         public string GetName()
         {
-            return txtScanVersion.Text;
+            return txtName.Text;
         }
 
         public void SetName(string value)
         {
-            SetText(txtScanVersion, value);
+            SetText(txtName, value);
         }
 
         public string GetNote()
         {
-            return txtProcess.Text;
+            return txtNote.Text;
         }
 
         public void SetNote(string value)
         {
-            SetText(txtProcess, value);
+            SetText(txtNote, value);
         }
 
         public int GetStartDate()
         {
-            return born;
+            return startDate;
         }
 
         public void SetStartDate(int value)
         {
             // The raw value is kept so GetStartDate returns exactly what was set, not a reparsed
             // display string.
-            born = value;
+            startDate = value;
             DateTime start = Util.ToDateTime(value);
-            SetText(txtLastTransmission, start.ToString(Constant.DateTimeFormat));
+            SetText(txtStartDate, start.ToString(Constant.DateTimeFormat));
         }
 
         public int GetEndDate()
         {
-            return lastComm;
+            return endDate;
         }
 
         public void SetEndDate(int value)
         {
-            lastComm = value;
+            endDate = value;
             DateTime start = Util.ToDateTime(value);
-            SetText(txtLastComm, start.ToString(Constant.DateTimeFormat));
+            SetText(txtEndDate, start.ToString(Constant.DateTimeFormat));
         }
 
         public TimeSpan GetDuration()
         {
-            return longestTime;
+            return duration;
         }
 
         public void SetDuration(TimeSpan value)
         {
             // The field updates at once while the box text updates later on the context, so a read
             // right after a set sees the new field value.
-            longestTime = value;
-            SetText(txtLongestTime, DateFormatter.Format(value, false, false));
+            duration = value;
+            SetText(txtDuration, DateFormatter.Format(value, false, false));
         }
 
         protected override void Dispose(bool disposing)
@@ -138,14 +138,14 @@ namespace App
         {
             await Context;
             var errorColor = clearAll ? Color.Red : Color.White;
-            txtProcess.BackColor = errorColor;
-            txtScanVersion.BackColor = errorColor;
-            txtValue.BackColor = errorColor;
+            txtNote.BackColor = errorColor;
+            txtName.BackColor = errorColor;
+            txtMeasureId.BackColor = errorColor;
             if (clearAll)
             {
-                txtLastTransmission.BackColor = Color.PaleVioletRed;
-                txtLastTransmission.Text = $"WorkShop down at {DateTime.Now.ToString(Constant.DateTimeFormat)}";
-                txtLastComm.Text = string.Empty;
+                txtStartDate.BackColor = Color.PaleVioletRed;
+                txtStartDate.Text = $"WorkShop down at {DateTime.Now.ToString(Constant.DateTimeFormat)}";
+                txtEndDate.Text = string.Empty;
                 // SetDuration also resets the stored duration to zero, so GetDuration agrees with
                 // the cleared box.
                 SetDuration(TimeSpan.FromSeconds(0));
