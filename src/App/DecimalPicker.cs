@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using Jil;
-
 namespace App
 {
     public sealed partial class DecimalPicker : UserControl, IJob

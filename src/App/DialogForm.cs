@@ -1,8 +1,6 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using Jil;
-
 namespace App
 {
     public sealed partial class DialogForm : Form

@@ -1,10 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Threading;
-
-using Jil;
 using System.ComponentModel;
-using System.Windows.Forms.Design;
 
 namespace App
 {

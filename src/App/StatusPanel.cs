@@ -148,7 +148,7 @@ namespace App
                 txtEndDate.Text = string.Empty;
                 // SetDuration also resets the stored duration to zero, so GetDuration agrees with
                 // the cleared box.
-                SetDuration(TimeSpan.FromSeconds(0));
+                SetDuration(TimeSpan.Zero);
             }
         }
     }
