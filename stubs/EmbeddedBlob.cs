@@ -7,7 +7,7 @@ namespace App
 {
     public static class EmbeddedBlobAlt
     {
-        public static string ala(int offset)
+        public static string GetString(int offset)
         {
             return string.Empty;
         }
@@ -15,7 +15,7 @@ namespace App
 
     public static class EmbeddedBlob
     {
-        public static int ajr(int offset)
+        public static int GetInt32(int offset)
         {
             switch (offset)
             {
@@ -33,7 +33,7 @@ namespace App
             }
         }
 
-        public static float cnn(int offset)
+        public static float GetSingle(int offset)
         {
             if (offset == 8216)
                 return 9f;

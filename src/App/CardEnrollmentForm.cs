@@ -20,9 +20,9 @@ namespace App
         bool captureActive;
         System.Threading.Timer clockTimer;
         DateTime now;
-        int lastDay = EmbeddedBlob.ajr(4160);
-        int lastSecond = EmbeddedBlob.ajr(4164);
-        int lastMinute = EmbeddedBlob.ajr(4168);
+        int lastDay = EmbeddedBlob.GetInt32(4160);
+        int lastSecond = EmbeddedBlob.GetInt32(4164);
+        int lastMinute = EmbeddedBlob.GetInt32(4168);
         byte readerState;
         byte captureMode;
         System.Threading.Timer messageTimer;
@@ -90,9 +90,9 @@ namespace App
             InitializeComponent();
             syncContext = SynchronizationContext.Current;
             fingerprintEnabled = Settings.Default.Fingerprint;
-            Text = EmbeddedBlobAlt.ala(2691) + Application.ProductVersion;
+            Text = EmbeddedBlobAlt.GetString(2691) + Application.ProductVersion;
             now = DateTime.Now;
-            ApplySettings().ConfigureAwait(EmbeddedBlob.ajr(4172) != 0);
+            ApplySettings().ConfigureAwait(EmbeddedBlob.GetInt32(4172) != 0);
             Task.Run(LoadCardTypes);
             stationCode = Settings.Default.StationCode;
             // When the station code is empty, the constructor stops after the message call, so the
@@ -100,7 +100,7 @@ namespace App
             // Code that later uses those members must allow for them being null.
             if (stationCode.Length == 0)
             {
-                ShowMessage(EmbeddedBlobAlt.ala(2708), EmbeddedBlob.ajr(4176));
+                ShowMessage(EmbeddedBlobAlt.GetString(2708), EmbeddedBlob.GetInt32(4176));
                 return;
             }
             // The wrapper is built from a member of the host, so the host must exist before the
@@ -110,13 +110,13 @@ namespace App
             SetUpReader();
             CreatePopups();
             ClearMember();
-            FocusCardNumberWhenShown().ConfigureAwait(EmbeddedBlob.ajr(4180) != 0);
+            FocusCardNumberWhenShown().ConfigureAwait(EmbeddedBlob.GetInt32(4180) != 0);
             HookEvents();
             // The timer is built without a schedule and only starts once the following call sets
             // its due time and period. Its callback runs on a thread-pool thread, not the UI
             // thread.
             clockTimer = new System.Threading.Timer(UpdateClock);
-            clockTimer.Change(EmbeddedBlob.ajr(4184), EmbeddedBlob.ajr(4188));
+            clockTimer.Change(EmbeddedBlob.GetInt32(4184), EmbeddedBlob.GetInt32(4188));
         }
 
         /// <summary>
@@ -251,7 +251,7 @@ namespace App
 
         void Say(string text)
         {
-            ShowMessage(text, EmbeddedBlob.ajr(4176));
+            ShowMessage(text, EmbeddedBlob.GetInt32(4176));
         }
 
         /// <summary>

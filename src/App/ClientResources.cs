@@ -17,97 +17,97 @@ namespace App
         public static readonly string[] EntryLabels = new string[]
         {
             string.Empty,
-            EmbeddedBlobAlt.ala(4328),
-            EmbeddedBlobAlt.ala(4328),
-            EmbeddedBlobAlt.ala(4328),
-            EmbeddedBlobAlt.ala(4328),
-            EmbeddedBlobAlt.ala(4328),
-            EmbeddedBlobAlt.ala(4328),
-            EmbeddedBlobAlt.ala(4328),
-            EmbeddedBlobAlt.ala(4328),
-            EmbeddedBlobAlt.ala(4328),
-            EmbeddedBlobAlt.ala(4335)
+            EmbeddedBlobAlt.GetString(4328),
+            EmbeddedBlobAlt.GetString(4328),
+            EmbeddedBlobAlt.GetString(4328),
+            EmbeddedBlobAlt.GetString(4328),
+            EmbeddedBlobAlt.GetString(4328),
+            EmbeddedBlobAlt.GetString(4328),
+            EmbeddedBlobAlt.GetString(4328),
+            EmbeddedBlobAlt.GetString(4328),
+            EmbeddedBlobAlt.GetString(4328),
+            EmbeddedBlobAlt.GetString(4335)
         };
 
         public static readonly string[] ColumnLabels = new string[]
         {
             string.Empty,
-            EmbeddedBlobAlt.ala(4350),
-            EmbeddedBlobAlt.ala(4365),
-            EmbeddedBlobAlt.ala(4365),
-            EmbeddedBlobAlt.ala(4365),
-            EmbeddedBlobAlt.ala(4365),
-            EmbeddedBlobAlt.ala(4376),
-            EmbeddedBlobAlt.ala(4376),
-            EmbeddedBlobAlt.ala(4376),
-            EmbeddedBlobAlt.ala(4376),
-            EmbeddedBlobAlt.ala(4335)
+            EmbeddedBlobAlt.GetString(4350),
+            EmbeddedBlobAlt.GetString(4365),
+            EmbeddedBlobAlt.GetString(4365),
+            EmbeddedBlobAlt.GetString(4365),
+            EmbeddedBlobAlt.GetString(4365),
+            EmbeddedBlobAlt.GetString(4376),
+            EmbeddedBlobAlt.GetString(4376),
+            EmbeddedBlobAlt.GetString(4376),
+            EmbeddedBlobAlt.GetString(4376),
+            EmbeddedBlobAlt.GetString(4335)
         };
 
         public static readonly string[] HeaderLabels = new string[]
         {
             string.Empty,
-            EmbeddedBlobAlt.ala(4383),
-            EmbeddedBlobAlt.ala(4400),
-            EmbeddedBlobAlt.ala(4400),
-            EmbeddedBlobAlt.ala(4400),
-            EmbeddedBlobAlt.ala(4400),
-            EmbeddedBlobAlt.ala(4421),
-            EmbeddedBlobAlt.ala(4421),
-            EmbeddedBlobAlt.ala(4421),
-            EmbeddedBlobAlt.ala(4421),
-            EmbeddedBlobAlt.ala(4438)
+            EmbeddedBlobAlt.GetString(4383),
+            EmbeddedBlobAlt.GetString(4400),
+            EmbeddedBlobAlt.GetString(4400),
+            EmbeddedBlobAlt.GetString(4400),
+            EmbeddedBlobAlt.GetString(4400),
+            EmbeddedBlobAlt.GetString(4421),
+            EmbeddedBlobAlt.GetString(4421),
+            EmbeddedBlobAlt.GetString(4421),
+            EmbeddedBlobAlt.GetString(4421),
+            EmbeddedBlobAlt.GetString(4438)
         };
 
         public static string[] TitleLabels = new string[]
         {
             string.Empty,
-            EmbeddedBlobAlt.ala(3615),
-            EmbeddedBlobAlt.ala(4463),
-            EmbeddedBlobAlt.ala(4498),
-            EmbeddedBlobAlt.ala(4515),
-            EmbeddedBlobAlt.ala(4528),
-            EmbeddedBlobAlt.ala(3630),
-            EmbeddedBlobAlt.ala(3651),
-            EmbeddedBlobAlt.ala(4545),
-            EmbeddedBlobAlt.ala(4562),
-            EmbeddedBlobAlt.ala(4583)
+            EmbeddedBlobAlt.GetString(3615),
+            EmbeddedBlobAlt.GetString(4463),
+            EmbeddedBlobAlt.GetString(4498),
+            EmbeddedBlobAlt.GetString(4515),
+            EmbeddedBlobAlt.GetString(4528),
+            EmbeddedBlobAlt.GetString(3630),
+            EmbeddedBlobAlt.GetString(3651),
+            EmbeddedBlobAlt.GetString(4545),
+            EmbeddedBlobAlt.GetString(4562),
+            EmbeddedBlobAlt.GetString(4583)
         };
 
         public static string[] MenuLabels = new string[]
         {
             string.Empty,
-            EmbeddedBlobAlt.ala(4598),
-            EmbeddedBlobAlt.ala(4613),
-            EmbeddedBlobAlt.ala(4632),
-            EmbeddedBlobAlt.ala(4657),
-            EmbeddedBlobAlt.ala(4682),
-            EmbeddedBlobAlt.ala(4705),
-            EmbeddedBlobAlt.ala(4724),
-            EmbeddedBlobAlt.ala(4739),
-            EmbeddedBlobAlt.ala(4756),
-            EmbeddedBlobAlt.ala(4773),
-            EmbeddedBlobAlt.ala(4780),
-            EmbeddedBlobAlt.ala(4797),
-            EmbeddedBlobAlt.ala(4818),
-            EmbeddedBlobAlt.ala(4833)
+            EmbeddedBlobAlt.GetString(4598),
+            EmbeddedBlobAlt.GetString(4613),
+            EmbeddedBlobAlt.GetString(4632),
+            EmbeddedBlobAlt.GetString(4657),
+            EmbeddedBlobAlt.GetString(4682),
+            EmbeddedBlobAlt.GetString(4705),
+            EmbeddedBlobAlt.GetString(4724),
+            EmbeddedBlobAlt.GetString(4739),
+            EmbeddedBlobAlt.GetString(4756),
+            EmbeddedBlobAlt.GetString(4773),
+            EmbeddedBlobAlt.GetString(4780),
+            EmbeddedBlobAlt.GetString(4797),
+            EmbeddedBlobAlt.GetString(4818),
+            EmbeddedBlobAlt.GetString(4833)
         };
 
         public static string[] ButtonLabels = new string[]
         {
             string.Empty,
-            EmbeddedBlobAlt.ala(2438),
-            EmbeddedBlobAlt.ala(4858),
-            EmbeddedBlobAlt.ala(4881),
-            EmbeddedBlobAlt.ala(4904),
-            EmbeddedBlobAlt.ala(4927)
+            EmbeddedBlobAlt.GetString(2438),
+            EmbeddedBlobAlt.GetString(4858),
+            EmbeddedBlobAlt.GetString(4881),
+            EmbeddedBlobAlt.GetString(4904),
+            EmbeddedBlobAlt.GetString(4927)
         };
 
         public static string[] MessageLabels = new string[]
         {
             string.Empty,
-            EmbeddedBlobAlt.ala(2425),
-            EmbeddedBlobAlt.ala(2023)
+            EmbeddedBlobAlt.GetString(2425),
+            EmbeddedBlobAlt.GetString(2023)
         };
 
         private static string pendingText = string.Empty;
@@ -132,7 +132,7 @@ namespace App
             {
                 if (object.ReferenceEquals(AppResources.resourceMan, null))
                 {
-                    ResourceManager resourceManager = new ResourceManager(EmbeddedBlobAlt.ala(5386), typeof(AppResources).Assembly);
+                    ResourceManager resourceManager = new ResourceManager(EmbeddedBlobAlt.GetString(5386), typeof(AppResources).Assembly);
                     AppResources.resourceMan = resourceManager;
                 }
                 return AppResources.resourceMan;

@@ -5,11 +5,11 @@ namespace App
 {
     public static class GridStyles
     {
-        public static Font DefaultFont = new Font(EmbeddedBlobAlt.ala(51), EmbeddedBlob.cnn(8216), (FontStyle)EmbeddedBlob.ajr(8220), (GraphicsUnit)EmbeddedBlob.ajr(8224), (byte)EmbeddedBlob.ajr(8228));
+        public static Font DefaultFont = new Font(EmbeddedBlobAlt.GetString(51), EmbeddedBlob.GetSingle(8216), (FontStyle)EmbeddedBlob.GetInt32(8220), (GraphicsUnit)EmbeddedBlob.GetInt32(8224), (byte)EmbeddedBlob.GetInt32(8228));
 
-        public static Color DefaultForeColor = Color.FromArgb(EmbeddedBlob.ajr(8232), EmbeddedBlob.ajr(8236), EmbeddedBlob.ajr(8240));
+        public static Color DefaultForeColor = Color.FromArgb(EmbeddedBlob.GetInt32(8232), EmbeddedBlob.GetInt32(8236), EmbeddedBlob.GetInt32(8240));
 
-        public static Padding DefaultPadding = new Padding(EmbeddedBlob.ajr(8244), EmbeddedBlob.ajr(8248), EmbeddedBlob.ajr(8252), EmbeddedBlob.ajr(8256));
+        public static Padding DefaultPadding = new Padding(EmbeddedBlob.GetInt32(8244), EmbeddedBlob.GetInt32(8248), EmbeddedBlob.GetInt32(8252), EmbeddedBlob.GetInt32(8256));
 
         public sealed class LeftAlignedColumn : DataGridViewTextBoxColumn
         {
@@ -75,7 +75,7 @@ namespace App
                 this.ForeColor = GridStyles.DefaultForeColor;
                 this.Font = GridStyles.DefaultFont;
                 this.Padding = GridStyles.DefaultPadding;
-                this.Format = EmbeddedBlobAlt.ala(5030);
+                this.Format = EmbeddedBlobAlt.GetString(5030);
             }
         }
 
@@ -87,7 +87,7 @@ namespace App
                 this.ForeColor = GridStyles.DefaultForeColor;
                 this.Font = GridStyles.DefaultFont;
                 this.Padding = GridStyles.DefaultPadding;
-                this.Format = EmbeddedBlobAlt.ala(5067);
+                this.Format = EmbeddedBlobAlt.GetString(5067);
             }
         }
     }

@@ -98,7 +98,7 @@ namespace App
             string text;
             if (!string.IsNullOrEmpty(value))
             {
-                text = value.Trim((char)EmbeddedBlob.ajr(8264));
+                text = value.Trim((char)EmbeddedBlob.GetInt32(8264));
             }
             else
             {

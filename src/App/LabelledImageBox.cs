@@ -34,7 +34,7 @@ namespace App
             string text;
             if (!string.IsNullOrEmpty(value))
             {
-                text = value.Trim((char)EmbeddedBlob.ajr(8064));
+                text = value.Trim((char)EmbeddedBlob.GetInt32(8064));
             }
             else
             {
@@ -54,7 +54,7 @@ namespace App
             string text;
             if (!string.IsNullOrEmpty(value))
             {
-                text = value.Trim((char)EmbeddedBlob.ajr(8068));
+                text = value.Trim((char)EmbeddedBlob.GetInt32(8068));
             }
             else
             {
