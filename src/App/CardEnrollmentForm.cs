@@ -363,7 +363,7 @@ namespace App
 
         void SendEnroll()
         {
-            cardData = new byte[8];
+            cardData = new byte[sizeof(ulong)];
             new Random().NextBytes(cardData);
             var rec = new WebLis.SubRec { Id = selectedRecord.Id, Filename = selectedRecord.Filename, SerialNo = cardNumber, CardType = selectedItem, RandNo = BitConverter.ToUInt64(cardData, 0) };
             try

@@ -60,14 +60,14 @@ namespace App
         /// Runs on the stored context, so SetContext must come first. Items whose Id already has a
         /// tile are skipped, so duplicate Ids in the list give one tile, and the first one wins.
         /// </summary>
-        public async void RefreshItems(System.Collections.Generic.List<CardEnrollmentForm.ItemRec> _new, System.Drawing.Color highlightColor)
+        public async void RefreshItems(System.Collections.Generic.List<CardEnrollmentForm.ItemRec> items, System.Drawing.Color highlightColor)
         {
             await context;
 
             // Clearing first means the Id check below only catches repeats within this same list.
             ClearItem();
 
-            foreach (CardEnrollmentForm.ItemRec item in _new)
+            foreach (CardEnrollmentForm.ItemRec item in items)
             {
                 bool found = false;
                 foreach (ItemLabelPanel element in flAllItem.Controls)
