@@ -19,8 +19,7 @@ namespace App
 
             public LeftAlignedColumn(string header, int width, DataGridViewContentAlignment alignment = DataGridViewContentAlignment.MiddleLeft)
             {
-                DataGridViewCellStyle style = new GridStyles.LeftCellStyle(width, alignment);
-                this.DefaultCellStyle = style;
+                this.DefaultCellStyle = new GridStyles.LeftCellStyle(width, alignment);
                 this.HeaderText = header;
                 this.Width = width;
             }
@@ -34,8 +33,7 @@ namespace App
 
             public RightAlignedColumn(string header, int width, DataGridViewContentAlignment alignment = DataGridViewContentAlignment.MiddleRight)
             {
-                DataGridViewCellStyle style = new GridStyles.RightCellStyle(width, alignment);
-                this.DefaultCellStyle = style;
+                this.DefaultCellStyle = new GridStyles.RightCellStyle(width, alignment);
                 this.HeaderText = header;
                 this.Width = width;
             }
@@ -49,8 +47,7 @@ namespace App
 
             public FormattedColumn(string header, int width, DataGridViewContentAlignment alignment = DataGridViewContentAlignment.MiddleLeft)
             {
-                DataGridViewCellStyle style = new GridStyles.FormattedCellStyle(width, alignment);
-                this.DefaultCellStyle = style;
+                this.DefaultCellStyle = new GridStyles.FormattedCellStyle(width, alignment);
                 this.HeaderText = header;
                 this.Width = width;
             }

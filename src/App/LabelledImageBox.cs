@@ -30,7 +30,6 @@ namespace App
 
         public void SetValue(string value)
         {
-            this.valueText = value;
             string text;
             if (!string.IsNullOrEmpty(value))
             {
