@@ -8,7 +8,7 @@ namespace App
     public sealed partial class SearchBox : UserControl, IJob
     {
         private string initTable;
-        private int widthPt;
+        private int resultWidth;
         private IContainer components;
         public Button SearchButton;
         public Button ClearButton;
@@ -33,7 +33,7 @@ namespace App
 
             // Captured once after InitializeComponent, so it holds the designer width of
             // flowPanel, not any later resized width.
-            widthPt = flowPanel.Width;
+            resultWidth = flowPanel.Width;
             // Only direct children are scanned; buttons nested inside flowPanel or panel get no
             // ButtonClick handler from this loop.
             foreach (object child in this.Controls)
@@ -168,7 +168,7 @@ namespace App
 
         private StatusPanel AddResult()
         {
-            StatusPanel result = new StatusPanel(Context) { Context = Context, Width = widthPt };
+            StatusPanel result = new StatusPanel(Context) { Context = Context, Width = resultWidth };
             result.Click += (sender, e) => StatusState.Panel = result;
             panel.Controls.Add(result);
             return result;
